@@ -22,6 +22,7 @@ public class Camera_select : MonoBehaviour {
     {
         // Resets timeScale, which a previous scene may have left paused.
         Time.timeScale = 1;
+        startTime = Time.time;
         loading_ob.SetActive(false);
     }
 
@@ -52,8 +53,8 @@ public class Camera_select : MonoBehaviour {
 
         // Distance moved = time * speed.
         journeyLength = Vector3.Distance(transform.position, car_target.position);
-        // startTime is never set, so it stays 0. The lerp fraction therefore grows with time since
-        // load multiplied by frame time, making the move speed up the longer the scene runs.
+        // startTime is set when the scene starts. The lerp fraction therefore grows with time since
+        // the garage opened multiplied by frame time, making the move speed up the longer it is open.
         distCovered = (Time.time - startTime) * speed*Time.deltaTime;
 
         fracJourney = distCovered / journeyLength;

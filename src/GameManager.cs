@@ -61,11 +61,11 @@ public class GameManager : MonoBehaviour {
 		}
 
 		// With both buttons held the two steps cancel out. With neither held, direction eases back
-		// toward 0 by 0.1 per frame.
+		// toward 0 by 0.1 per frame and comes to rest at 0 within half a step of it.
 		if(!going_right &&!going_left){
-			if(direction>0f)
+			if(direction>0.05f)
 				direction-=0.1f;
-			else if(direction<0)
+			else if(direction<-0.05f)
 				direction+=0.1f;
 			else
 				direction = 0;
@@ -108,6 +108,8 @@ public class GameManager : MonoBehaviour {
 	}
 
 	public void garage_fun(){
+		loading.SetActive (true);
+		Application.LoadLevel("garage");
 	}
 
 	public void camera_change(){
