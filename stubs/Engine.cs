@@ -45,16 +45,17 @@ namespace UnityEngine
                     continue;
                 System.Numerics.Vector3 half = box.size.N / 2, min = g.transform.position.N - half, max = g.transform.position.N + half;
                 float near = 0, far = maxDistance;
-                for (int i = 0; i < 3 && near <= far; i++)
+                for (int i = 0; i < 3; i++)
                 {
-                    float t1 = (min[i] - o[i]) / d[i], t2 = (max[i] - o[i]) / d[i];
-                    if (d[i] == 0 && (o[i] < min[i] || o[i] > max[i]))
-                        near = float.PositiveInfinity;
-                    else if (d[i] != 0)
+                    if (d[i] == 0)
                     {
-                        near = System.Math.Max(near, System.Math.Min(t1, t2));
-                        far = System.Math.Min(far, System.Math.Max(t1, t2));
+                        if (o[i] < min[i] || o[i] > max[i])
+                            far = -1;
+                        continue;
                     }
+                    float t1 = (min[i] - o[i]) / d[i], t2 = (max[i] - o[i]) / d[i];
+                    near = System.Math.Max(near, System.Math.Min(t1, t2));
+                    far = System.Math.Min(far, System.Math.Max(t1, t2));
                 }
                 if (near <= far && near < hitInfo.distance)
                     hitInfo = new RaycastHit { transform = g.transform, distance = near };

@@ -45,8 +45,6 @@ namespace UnityEngine
                 return target;
             return From(current.N + to / dist * maxDistanceDelta);
         }
-
-        public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
     }
 
     public struct Quaternion

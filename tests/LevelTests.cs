@@ -23,15 +23,17 @@ public class LevelTests
     }
 
     [Fact]
-    public void Steering_buttons_turn_the_car_and_released_it_comes_to_rest()
+    public void Steering_buttons_turn_the_car_and_released_it_eases_back()
     {
         GameManager manager = Hud(Game.NewScene());
         Steer("right_btn", 3);
         Assert.Equal(0.3f, manager.direction, 3);
-        Player.Frames(5);
-        Assert.Equal(0, manager.direction);
+        Player.Frames(1);
+        Assert.Equal(0.2f, manager.direction, 3);
         manager.go_left();
         Assert.Equal(-1, manager.direction);
+        manager.go_right();
+        Assert.Equal(1, manager.direction);
     }
 
     [Fact]
