@@ -36,14 +36,10 @@ public static class Program
     }
 
     static void Show(string step, Cam_script showroom, Save_score saves) =>
-        System.Console.WriteLine($"{step}: car {showroom.cam_pos}; Lock {Sprite("Lock")}, select_s {Sprite("select_s")}, unlock_num {Sprite("unlock_num")}; " +
+        System.Console.WriteLine($"{step}: car {showroom.cam_pos}; Lock {Scenes.Sprite("Lock")}, select_s {Scenes.Sprite("select_s")}, unlock_num {Scenes.Sprite("unlock_num")}; " +
             $"selected car {saves.selected_car}; level {Application.loadedLevelName}");
 
-    static string Sprite(string name) => GameObject.Find(name).GetComponent<UISprite>().spriteName;
-
-    static string Panels(GameManager manager) => string.Join(", ",
-        new[] { manager.game_comp, manager.level_comp, manager.level_failed, manager.loading, manager.navigation, manager.healthbar }
-            .Where(panel => panel.activeSelf).Select(panel => panel.name));
+    static string Panels(GameManager manager) => string.Join(", ", Scenes.Panels(manager));
 }
 
 // The scenes' objects, made in code as the scene files would hold them.
@@ -67,8 +63,15 @@ public static class Scenes
     // Sets a script's field as the inspector does.
     public static void Assign(object script, string field, object value) => script.GetType().GetField(field).SetValue(script, value);
 
-    public static string[] Active(string prefix) =>
-        Enumerable.Range(1, 10).Select(i => prefix + i).Where(name => GameObject.Find(name) != null).ToArray();
+    // Which of prefix1 to prefixN are active.
+    public static string[] Active(string prefix, int count = 10) =>
+        Enumerable.Range(1, count).Select(i => prefix + i).Where(name => GameObject.Find(name) != null).ToArray();
+
+    public static string Sprite(string name) => GameObject.Find(name).GetComponent<UISprite>().spriteName;
+
+    public static string[] Panels(GameManager manager) =>
+        new[] { manager.game_comp, manager.level_comp, manager.level_failed, manager.loading, manager.navigation, manager.healthbar }
+            .Where(panel => panel.activeSelf).Select(panel => panel.name).ToArray();
 
     // Loads a level as Unity does: the old scene goes, and the new one starts with its UI camera.
     static void Load(string level)

@@ -14,10 +14,10 @@ public class CameraTests
             Scenes.Assign(cams, "cam" + i, Scenes.Make("cam" + i, 10 * i, 0, 0));
         GameObject car = Scenes.Make("Car1Prefab", 72, 3, 0);
         Player.Frames(1);
-        Assert.Equal(new[] { "cam7" }, Enumerable.Range(1, 21).Select(i => "cam" + i).Where(name => GameObject.Find(name) != null));
+        Assert.Equal(new[] { "cam7" }, Scenes.Active("cam", 21));
         car.transform.position = new Vector3(151, 0, 0);
         Player.Frames(1);
-        Assert.Equal(new[] { "cam15" }, Enumerable.Range(1, 21).Select(i => "cam" + i).Where(name => GameObject.Find(name) != null));
+        Assert.Equal(new[] { "cam15" }, Scenes.Active("cam", 21));
     }
 
     [Fact]

@@ -1,14 +1,9 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 // Jobs 5 and 6: the level HUD and the race against the AI.
 public class LevelTests
 {
-    static string[] Panels(GameManager manager) =>
-        new[] { manager.game_comp, manager.level_comp, manager.level_failed, manager.loading, manager.navigation, manager.healthbar }
-            .Where(panel => panel.activeSelf).Select(panel => panel.name).ToArray();
-
     static GameManager Hud(Save_score saves)
     {
         GameManager manager = Scenes.Levels(saves);
@@ -55,13 +50,13 @@ public class LevelTests
     public void End_panels_show_one_at_a_time()
     {
         GameManager manager = Hud(Game.NewScene());
-        Assert.Equal(new[] { "navigation", "healthbar" }, Panels(manager));
+        Assert.Equal(new[] { "navigation", "healthbar" }, Scenes.Panels(manager));
         manager.init_game_comp();
-        Assert.Equal(new[] { "game_comp" }, Panels(manager));
+        Assert.Equal(new[] { "game_comp" }, Scenes.Panels(manager));
         manager.init_level_comp();
-        Assert.Equal(new[] { "level_comp" }, Panels(manager));
+        Assert.Equal(new[] { "level_comp" }, Scenes.Panels(manager));
         manager.init_level_failed();
-        Assert.Equal(new[] { "level_failed" }, Panels(manager));
+        Assert.Equal(new[] { "level_failed" }, Scenes.Panels(manager));
     }
 
     [Fact]
@@ -115,7 +110,7 @@ public class LevelTests
         GameManager manager = Hud(saves);
         string log = Trigger(1, 2, 3, 4, 5, 6, 7);
         Assert.True(saves.level_failed);
-        Assert.Equal(new[] { "level_failed" }, Panels(manager));
+        Assert.Equal(new[] { "level_failed" }, Scenes.Panels(manager));
         Assert.Contains("Level 1 / Lose", log);
         Assert.Contains("AdmobAd: interstitial", log);
         Assert.NotNull(GameObject.Find("housead(Clone)"));

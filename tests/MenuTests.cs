@@ -5,8 +5,7 @@ using Xunit;
 // Jobs 1 to 4: the car showroom, the garage camera, the level picker and the best scores.
 public class MenuTests
 {
-    static string[] Sprites() => new[] { "Lock", "select_s", "unlock_num" }
-        .Select(name => GameObject.Find(name).GetComponent<UISprite>().spriteName).ToArray();
+    static string[] Sprites() => new[] { "Lock", "select_s", "unlock_num" }.Select(Scenes.Sprite).ToArray();
 
     [Fact]
     public void Showroom_shows_locked_cars_and_selects_an_unlocked_one()
