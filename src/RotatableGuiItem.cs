@@ -13,6 +13,7 @@ public class RotatableGuiItem : MonoBehaviour
     private Vector2 pivot;			// Image's pivot point
     private bool rotating = false;	// Whether or not the user is rotating the item
     private float initialMouseAngle;// Angle from the cursors current position to pivot when the user clicked
+    private int rotatingFinger;		// The finger that grabbed the wheel
 
     private float native_width = 1280;
     private float native_height = 800;
@@ -78,6 +79,7 @@ public class RotatableGuiItem : MonoBehaviour
                         // the wheel's present rotation instead of snapping to the finger.
                         initialMouseAngle = Mathf.Atan2(vector.y, vector.x) - angle * Mathf.Deg2Rad;
                         rotating = true;
+                        rotatingFinger = touch.fingerId;
                     }
             }
             //The user has already touched the screen, see fi they're sliding a touch
@@ -88,9 +90,8 @@ public class RotatableGuiItem : MonoBehaviour
                 {
                     //Calculate what to rotate the image by.  This rotation value is added to the initial rotation
                     Vector2 mouseVector = touchPosition - pivot;
-                    // Atan2 wraps at ±180°. A drag across that seam can therefore jump the angle
-                    // by about 360°.
-                    angle = (Mathf.Atan2(mouseVector.y, mouseVector.x) - initialMouseAngle) * Mathf.Rad2Deg;
+                    // Atan2 wraps at ±180°, so the turn is taken the short way round, within ±180°.
+                    angle = Mathf.DeltaAngle(0, (Mathf.Atan2(mouseVector.y, mouseVector.x) - initialMouseAngle) * Mathf.Rad2Deg);
                     SrotateAngle = angle / 70;
                     // The drawn angle and the steering output only follow the finger while within
                     // ±70°. For example, angle 63 gives 0.9 and is applied, while angle 77 gives
@@ -105,9 +106,9 @@ public class RotatableGuiItem : MonoBehaviour
             //The user has let go, end the rotation 
             else if (touch.phase == TouchPhase.Ended)
             {
-                // Rotation only resets if the finger is lifted over the wheel texture. Releasing
-                // off the wheel leaves rotating true and the last angle in place.
-                if (wheel.HitTest(touch.position))
+                // Rotation resets when a finger is lifted over the wheel texture, or when the finger
+                // that grabbed the wheel is lifted anywhere.
+                if (wheel.HitTest(touch.position) || touch.fingerId == rotatingFinger)
                 {
                     rotating = false;
                     angle = 0;

@@ -70,6 +70,7 @@ namespace UnityEngine
     {
         public Vector2 position;
         public TouchPhase phase;
+        public int fingerId;
     }
 
     // Set by the host: where the mouse is, whether its left button is held, and the touches.

@@ -88,6 +88,13 @@ namespace UnityEngine
 
         public static float Atan2(float y, float x) => (float)System.Math.Atan2(y, x);
         public static float Clamp(float value, float min, float max) => System.Math.Clamp(value, min, max);
+
+        // The shortest turn from current to target, in degrees within ±180.
+        public static float DeltaAngle(float current, float target)
+        {
+            float delta = ((target - current) % 360 + 360) % 360;
+            return delta > 180 ? delta - 360 : delta;
+        }
     }
 
     public struct Rect

@@ -102,6 +102,21 @@ public class CameraTests
     }
 
     [Fact]
+    public void A_drag_across_the_left_side_steers_and_lifting_it_off_the_wheel_resets()
+    {
+        RotatableGuiItem wheel = Wheel();
+        Game.Touch(At(170), TouchPhase.Began);
+        Game.Touch(At(190), TouchPhase.Moved);
+        Assert.Equal(20, wheel.jangle, 2);
+        Input.touches = new[] { new Touch { position = At(190), phase = TouchPhase.Stationary }, new Touch { fingerId = 1, position = new Vector2(900, 400), phase = TouchPhase.Ended } };
+        Player.Frames(1);
+        Assert.Equal(20, wheel.jangle, 2);
+        Game.Touch(new Vector2(900, 400), TouchPhase.Ended);
+        Player.Frames(4);
+        Assert.Equal((0f, 0f, 0f), (wheel.rotateAngle, wheel.jangle, wheel.SrotateAngle));
+    }
+
+    [Fact]
     public void The_wheel_ignores_turns_past_seventy_degrees_and_eases_back_when_released()
     {
         RotatableGuiItem wheel = Wheel();
