@@ -42,7 +42,7 @@ public class Cams_engine : MonoBehaviour {
         {
             // Cameras are fetched by field name through reflection. A public field named cam1 to
             // cam21 must exist and be assigned for each one.
-            temp = (GameObject)GetType().GetField("cam" + i).GetValue(this); ;            
+            temp = (GameObject)GetType().GetField("cam" + i).GetValue(this);            
             temp.SetActive(false);
             Dist = Vector3.Distance(temp.transform.position, target.transform.position);
             // newDist of 0 means no camera has been checked yet, so the first one is always taken.
@@ -50,7 +50,7 @@ public class Cams_engine : MonoBehaviour {
             if (Dist < newDist || newDist == 0)
             {
                 newDist = Dist;              
-                cam_selected = (GameObject)GetType().GetField("cam" + i).GetValue(this); ;
+                cam_selected = (GameObject)GetType().GetField("cam" + i).GetValue(this);
             }            
         }
 
