@@ -59,8 +59,7 @@ public class RotatableGuiItem : MonoBehaviour
         // current touch count.
         foreach (var touch in Input.touches)
         {
-            float multigan = Input.touchCount;
-            steertouch = multigan;
+            steertouch = Input.touchCount;
             // Make a copy of the touch's position that we can change
             Vector2 touchPosition = new Vector2(touch.position.x, touch.position.y);
             // Flip the y, because touch coords are from the top
@@ -123,7 +122,7 @@ public class RotatableGuiItem : MonoBehaviour
         //Make a backup of the current matrix, since we need to manipulate it to rotate the image
         Matrix4x4 matrixBackup = GUI.matrix;
         //Set the pivot to rotate around
-        GUIUtility.RotateAroundPivot((jangle), pivot);
+        GUIUtility.RotateAroundPivot(jangle, pivot);
         //Draw the image
         GUI.DrawTexture(rect, texture);
         //Undo the rotations by loading the matrix backup
