@@ -7,7 +7,7 @@ public class Follow_script : MonoBehaviour {
 	public float speed = 5;
 	private Transform target;
 	public GameObject parking;
-	int t = 1;
+	int waypoint = 1;
 	public GameObject Car;
 	public bool failed;
 	public Transform guy;
@@ -23,11 +23,11 @@ public class Follow_script : MonoBehaviour {
 		// position.
 		float dis_to_car = Vector3.Distance(transform.position, Car.transform.position);
 		Debug.Log(dis_to_car);
-		if (t == 1)
+		if (waypoint == 1)
 		{
 			target = w1;
 		}
-		if (t == 2)
+		if (waypoint == 2)
 		{
 			target = w2;
 		}
@@ -37,13 +37,13 @@ public class Follow_script : MonoBehaviour {
 		transform.position = Vector3.MoveTowards(transform.position, target.position, step);
 
 		// Remaining distance to the current waypoint
-		float distCovered = Vector3.Distance(transform.position,target.transform.position);
+		float dis_to_target = Vector3.Distance(transform.position,target.transform.position);
 		
 		// Within 1 unit of a waypoint the follower switches from w1 to w2. Reaching w2 hides the
 		// follower and enables the parking goal.
-		if (distCovered < 1)
+		if (dis_to_target < 1)
 		{
-			change_t(t);
+			waypoint_reached(waypoint);
 		}
 
 		if (!failed)
@@ -76,11 +76,11 @@ public class Follow_script : MonoBehaviour {
 		}
 	}
 
-	void change_t(int num)
+	void waypoint_reached(int num)
 	{
 		if (num == 1)
 		{
-			t = 2;
+			waypoint = 2;
 		}
 		if (num == 2)
 		{
