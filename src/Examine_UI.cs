@@ -53,7 +53,7 @@ public class Examine_UI : MonoBehaviour {
                 hit.transform.renderer.material.color = Color.red;
                 // Each frame that Enemy stays under a held examine starts another coroutine. All
                 // of them only set the same completion state.
-                StartCoroutine(MyMethod());
+                StartCoroutine(complete_after_highlight());
             }
             if (hit.transform.tag == "Friend")
             {
@@ -63,7 +63,7 @@ public class Examine_UI : MonoBehaviour {
         }
     }
 
-    IEnumerator MyMethod()
+    IEnumerator complete_after_highlight()
     {
         // Gives the two-second red highlight before the level completes and the UI is hidden.
         yield return new WaitForSeconds(2);
